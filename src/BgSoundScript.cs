@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class BgSoundScript : MonoBehaviour {
+
+
+
+
+	// Use this for initialization
+	void Start () {
+
+		// Keeps the music object alive across scene loads, which works only on a root object.
+		DontDestroyOnLoad(gameObject);
+
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+
+	}
+
+}
