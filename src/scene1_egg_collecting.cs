@@ -9,6 +9,9 @@ public class scene1_egg_collecting : MonoBehaviour {
 	IEnumerator Start () {
 		Camera.main.aspect = 1.5f;
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BannerCenter);
+		// The egg counter lives on the shared GameManager, so it must be reset here or a replayed
+		// scene would start already counted.
+		GameManager.Instance.eggscount = 0;
 		// LoopType.loop jumps each hen back to its start and repeats, so they cross the screen
 		// endlessly.
 		iTween.MoveTo(GameObject.Find("murga2"),iTween.Hash("x",-7.7f,"easetype", iTween.EaseType.linear, "speed",2.1f,"looptype",iTween.LoopType.loop));
@@ -34,8 +37,8 @@ public class scene1_egg_collecting : MonoBehaviour {
 	{
 		if(gameObject.transform.name == "back" && col.gameObject.transform.tag == "eggs")
 		{
-			// Nothing here resets eggscount. Its value after this increment picks which basket
-			// sprite, eg1 to eg6, appears.
+			// Start resets eggscount. Its value after this increment picks which basket sprite, eg1
+			// to eg6, appears.
 			GameManager.Instance.eggscount++;
 			Debug.Log("collide ho rha hai");
 			// The collider and Drag are removed first, so the same egg cannot be counted twice or

@@ -154,6 +154,7 @@ public class scene7_cone : MonoBehaviour
 		GameObject.Find("click1").GetComponent<AudioSource>().Play();
 		GameObject.Find("nexthit").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(.5f);
+		GameManager.Instance.SceneCount = GameManager.Instance.cone = 0;
 		LoadingScene.SceneNumber=8;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("LoadingScene");
 	}
@@ -163,8 +164,10 @@ public class scene7_cone : MonoBehaviour
 
 		if (Input.GetKeyDown (KeyCode.Escape) )
 		{
-			// Back leads to step 6. SceneCount and cone are not reset here.
+			// Back leads to step 6. SceneCount and cone are reset on leaving, here and in next1, so
+			// the cone step starts from its first cone when it is entered again.
 			GameManager.Instance.place_selected = 1;
+			GameManager.Instance.SceneCount = GameManager.Instance.cone = 0;
 			LoadingScene.SceneNumber = 6;
 			Application.LoadLevel("LoadingScene");
 		}

@@ -11,6 +11,15 @@ public class Scene1Tests : Play
 		Collect();
 	}
 
+	[Fact]
+	public void Scene1PlayedTwiceInOneRunCanBeFinishedAgain()
+	{
+		Start("scene1");
+		Collect();
+		Escape(1, "scene1");
+		Collect();
+	}
+
 	void Collect()
 	{
 		Do("wait 5.1");

@@ -12,6 +12,19 @@ public class Scene7Tests : Play
 	}
 
 	[Fact]
+	public void TheConeStepEnteredAgainStartsFromItsFirstCone()
+	{
+		Start("scene7");
+		Pass(0);
+		Escape(6, "scene6");
+		Do("click onbutton", "drag balti collider1", "wait 11", "click onbutton2", "wait 10.6");
+		Next(7, "scene7");
+		Cones();
+		Escape(7, "scene7");
+		Cones();
+	}
+
+	[Fact]
 	public void TheHandleWaitsForAFullLayer()
 	{
 		Start("scene7");
