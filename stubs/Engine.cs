@@ -64,7 +64,7 @@ namespace UnityEngine
 		/// <summary>Any object of that name, active or not.</summary>
 		public static GameObject Find(string name) => objects.FirstOrDefault(o => o.name == name);
 
-		public static Vector3 WorldToScreen(Vector3 point)
+		static Vector3 WorldToScreen(Vector3 point)
 		{
 			var at = Camera.main.transform.position;
 			return new Vector3(ScreenWidth / 2 + (point.x - at.x) * PixelsPerUnit, ScreenHeight / 2 + (point.y - at.y) * PixelsPerUnit);
