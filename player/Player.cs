@@ -28,6 +28,7 @@ public class Player
 		Scenes.Register();
 		GameManager.Instance = new GameManager();
 		LoadingScene.SceneNumber = 0;
+		BgSoundScript.Instance = null;
 		Engine.Load(scene);
 	}
 

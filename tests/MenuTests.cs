@@ -24,6 +24,18 @@ public class MenuTests : Play
 	}
 
 	[Fact]
+	public void TheMenuEnteredAgainKeepsOneMusicObject()
+	{
+		Start("mainscene");
+		Do("wait 3", "click play", "wait 1", "key Escape", "wait 0.2");
+		Assert.Equal("mainscene", Player.BuildList[Application.loadedLevel]);
+		var music = Obj("bgsound");
+		music.name = "music";
+		Assert.Null(Obj("bgsound"));
+		Assert.True(music.GetComponent<AudioSource>().isPlaying);
+	}
+
+	[Fact]
 	public void EscapeOpensTheExitPopupAndItsButtonsAnswer()
 	{
 		Start("mainscene");
