@@ -14,7 +14,7 @@ public class scene4_fields : MonoBehaviour {
 		// Forces a 3:2 view so the hard-coded local positions used by the tweens below stay on
 		// screen.
 		Camera.main.aspect = 1.5f;
-		DorbeVan.ShowAddBanner ((DorbeVan.TeldetixAdPostion)1);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BannerTop);
 		// The sown-seed counter lives on the shared GameManager, so it must be reset here or a
 		// replayed scene would start already counted.
 		GameManager.Instance.danaycount=0;

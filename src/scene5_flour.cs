@@ -12,7 +12,7 @@ public class scene5_flour : MonoBehaviour {
 	void Start () {
 		Camera.main.aspect = 1.5f;
 		// Forces a 3:2 view so the hard-coded local positions used by the tweens stay on screen.
-		DorbeVan.ShowAddBanner ((DorbeVan.TeldetixAdPostion)3);
+		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BottomCenter);
 	}
 	void on11()
 	{
