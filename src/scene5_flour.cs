@@ -10,8 +10,8 @@ public class scene5_flour : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Camera.main.aspect = 1.5f;
 		// Forces a 3:2 view so the hard-coded local positions used by the tweens stay on screen.
+		Camera.main.aspect = 1.5f;
 		DorbeVan.ShowAddBanner (DorbeVan.TeldetixAdPostion.BottomCenter);
 	}
 	void on11()

@@ -44,7 +44,7 @@ public class scene7_cone : MonoBehaviour
 	IEnumerator  OnTriggerEnter(Collider col)
 	{
 
-		if(transform.gameObject.transform.name=="collider1" && col.gameObject.transform.name=="tray1")
+		if(gameObject.transform.name=="collider1" && col.gameObject.transform.name=="tray1")
         {
 			Destroy(col.gameObject.GetComponent<Drag2>());
 			col.gameObject.GetComponent<BoxCollider>().enabled=false;
@@ -56,7 +56,7 @@ public class scene7_cone : MonoBehaviour
 			GameObject.Find("baltihand").GetComponent<SpriteRenderer>().enabled=false;
 			yield return new WaitForSeconds(.3f);
 			// The roti2 move's OnComplete starts step2.
-			iTween.MoveTo(GameObject.Find("roti2"),iTween.Hash("x",-2.56f,"y",.91f,"easetype",iTween.EaseType.linear,"time",1f,"islocal",true,"OnComplete","step2","OnCompleteTarget",transform.gameObject));
+			iTween.MoveTo(GameObject.Find("roti2"),iTween.Hash("x",-2.56f,"y",.91f,"easetype",iTween.EaseType.linear,"time",1f,"islocal",true,"OnComplete","step2","OnCompleteTarget",gameObject));
         }
 	}
 
