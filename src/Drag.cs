@@ -80,7 +80,7 @@ public class Drag : MonoBehaviour {
 		}
 
 		// One shared slot holds the start position, so only one drag at a time can spring back.
-		GameManager.Instance.is_old_position=gameObject.transform.position;
+		GameManager.Instance.old_position=gameObject.transform.position;
 
 	}
 
@@ -143,7 +143,7 @@ public class Drag : MonoBehaviour {
 			ActionUpEvent();
 		}
 		// Runs after ActionUpEvent, so listeners see the drop position before the item returns.
-		gameObject.transform.position=GameManager.Instance.is_old_position;
+		gameObject.transform.position=GameManager.Instance.old_position;
 
 	}
 }

@@ -90,7 +90,7 @@ public class Drag2 : MonoBehaviour
 
         // Saved after the down event runs. The slot is shared, so it holds only the most recently
         // pressed item.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.old_position = gameObject.transform.position;
     }
 
     void OnMouseDrag()
@@ -149,6 +149,6 @@ public class Drag2 : MonoBehaviour
         }
 
         // The snap back comes after the up event, so its handlers still see the drop position.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        gameObject.transform.position = GameManager.Instance.old_position;
     }
 }

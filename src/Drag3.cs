@@ -50,7 +50,7 @@ public class Drag3 : MonoBehaviour
 
         // Shares the start-position slot with Drag2, so it holds only the last pressed item of
         // either kind.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.old_position = gameObject.transform.position;
     }
 
     void OnMouseDrag()
@@ -79,6 +79,6 @@ public class Drag3 : MonoBehaviour
         }
 
         // Restored after the up event, so its handlers still see the drop position.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        gameObject.transform.position = GameManager.Instance.old_position;
     }
 }

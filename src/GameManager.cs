@@ -8,7 +8,7 @@ public class GameManager {
 
 	public static GameManager Instance = new GameManager ();
 
-	public Vector3 is_old_position;
+	public Vector3 old_position;
 	public int eggscount;
 	public int place_selected;
 	public int danaycount;
